@@ -38,7 +38,7 @@ namespace Assets.Scripts.Utilities
                     str += "\n";
                     printStr += str;
                 }
-                Debug.Log($"{printStr}");
+                Debug.Log($"<color=#{colorStr}>{printStr}</color>");
             }
         }
 
